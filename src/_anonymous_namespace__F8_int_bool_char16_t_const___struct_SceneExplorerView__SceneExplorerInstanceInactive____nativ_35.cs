@@ -1,0 +1,5 @@
+internal partial class Module1 {
+    internal static unsafe void DestroyManagedServices(ManagedServices.ManagedSlot* t) {
+        vc((CStr*)t);
+    }
+}
