@@ -1,0 +1,70 @@
+internal partial class Module1 {
+    internal static unsafe SceneExplorerView.SceneExplorerManager* ExplorerManager;
+
+    internal static unsafe SceneExplorerView.SceneExplorerManager* sq() {
+        if (null == ExplorerManager) {
+            ExplorerManager = (SceneExplorerView.SceneExplorerManager*)System.Runtime.InteropServices.Marshal.AllocHGlobal(8);
+            *(long*)ExplorerManager = (long)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance>());
+        }
+        return ExplorerManager;
+    }
+    internal static unsafe System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance> GetInstances(SceneExplorerView.SceneExplorerManager* t) {
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)t);
+        return (System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance>)handle.Target;
+    }
+    internal static unsafe SceneExplorerView.SceneExplorerInstance sy(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
+            if (instance.InstanceState.InstanceName == anExplorerName) {
+                return instance;
+            }
+        }
+        return null;
+    }
+    internal static unsafe SceneExplorerView.SceneExplorerInstance tw(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
+        return sy(t, new string(va(anExplorerName)));
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool td(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+        return null != instance && instance.InstanceDialogVisible;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool th(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+        return null != instance && !instance.InstanceDialogVisible;
+    }
+    internal static unsafe void tq(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+        if (null == instance) {
+            instance = new SceneExplorerView.SceneExplorerInstance();
+            instance.InstanceState = new MaxCustomControls.ExplorerCustomizationState();
+            instance.InstanceState.InstanceName = anExplorerName;
+            GetInstances(t).Add(instance);
+        }
+        if (null == (object)instance.InstanceDialog || instance.InstanceDialog.IsDisposed) {
+            instance.InstanceDialog = new SceneExplorerView.SceneExplorerDialog(instance.InstanceState);
+        }
+        ((System.Windows.Forms.Form)instance.InstanceDialog).Show();
+    }
+    internal static unsafe void tx(SceneExplorerView.SceneExplorerManager* t, string aPreviousName, string aNewName) {
+        SceneExplorerView.SceneExplorerInstance instance = sy(t, aPreviousName);
+        if (null != instance) {
+            instance.InstanceState.InstanceName = aNewName;
+            if (null != (object)instance.InstanceDialog) {
+                ((System.Windows.Forms.Form)instance.InstanceDialog).Text = aNewName;
+            }
+        }
+    }
+    internal static unsafe void ua(SceneExplorerView.SceneExplorerManager* t) {
+        foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
+            if (instance.InstanceDialogVisible) {
+                instance.InstanceState.FormLocation = ((System.Windows.Forms.Form)instance.InstanceDialog).Location;
+            }
+        }
+    }
+    internal static unsafe void tp(SceneExplorerView.SceneExplorerManager* t) {
+        foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
+            CloseExplorerInstance(t, instance);
+        }
+    }
+}
