@@ -2,7 +2,7 @@
 internal static class Program {
     private static unsafe void Main() {
         SceneExplorer.NodePropertyRegistry.GetInstance().PropertyNames.AddRange(new string[] { "Name", "Hidden", "Frozen" });
-        SceneExplorerView.SceneExplorerManager* manager = Module1.sq();
+        SceneExplorerView.SceneExplorerManager* manager = Module1.GetExplorerManager();
         string line;
         while (null != (line = System.Console.ReadLine())) {
             string[] words = line.Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
@@ -24,7 +24,7 @@ internal static class Program {
                         Module1.ShowExplorer(manager, &s[1]);
                         break;
                     case "close":
-                        Module1.CloseExplorerInstance(manager, Module1.tw(manager, &s[1]));
+                        Module1.CloseExplorerInstance(manager, Module1.FindExplorer(manager, &s[1]));
                         break;
                     case "move":
                         System.Console.WriteLine("moved: " + Module1.MoveExplorer(manager, &s[1], int.Parse(words[2]), int.Parse(words[3])));
@@ -55,7 +55,7 @@ internal static class Program {
                         break;
                 }
                 for (int i = 1; i < System.Math.Min(reported, words.Length); i++) {
-                    SceneExplorerView.SceneExplorerInstance instance = Module1.tw(manager, &s[i]);
+                    SceneExplorerView.SceneExplorerInstance instance = Module1.FindExplorer(manager, &s[i]);
                     System.Console.WriteLine("{0}: exists {1}, open {2}, hidden {3}{4}", words[i], Module1.ExplorerExists(manager, &s[i]), Module1.IsExplorerOpen(manager, &s[i]), Module1.IsExplorerHidden(manager, &s[i]), null == instance ? "" : ", at " + (instance.InstanceDialogVisible ? ((System.Windows.Forms.Form)instance.InstanceDialog).Location : instance.InstanceState.FormLocation));
                 }
                 for (int i = 0; i < words.Length; i++) {

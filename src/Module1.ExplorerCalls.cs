@@ -1,7 +1,7 @@
 internal partial class Module1 {
     internal static unsafe void HandleNotify(void* t, NotifyInfo* x) {
-        ua(sq());
-        tp(sq());
+        SaveExplorerLocations(GetExplorerManager());
+        CloseAllExplorers(GetExplorerManager());
     }
     internal static unsafe void PreloadSceneExplorerControl(SceneExplorerView.SceneExplorerManager* t) {
         System.Reflection.Assembly assembly = System.Reflection.Assembly.Load("MaxCustomControls");
@@ -16,13 +16,13 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ExplorerExists(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return null != sy(t, new string(va(anExplorerName)));
+        return null != FindExplorer(t, new string(va(anExplorerName)));
     }
     internal static unsafe SceneExplorerView.SceneExplorerInstance GetInstanceByState(SceneExplorerView.SceneExplorerManager* t, MaxCustomControls.ExplorerCustomizationState aState) {
         if (null == (object)aState) {
             return null;
         }
-        SceneExplorerView.SceneExplorerInstance instance = sy(t, aState.InstanceName);
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, aState.InstanceName);
         if (null != instance) {
             instance.InstanceDialog.ExplorerControl.LoadState(aState);
         }
@@ -30,14 +30,14 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsExplorerOpen(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return td(t, new string(va(anExplorerName)));
+        return IsExplorerOpen(t, new string(va(anExplorerName)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsExplorerHidden(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return th(t, new string(va(anExplorerName)));
+        return IsExplorerHidden(t, new string(va(anExplorerName)));
     }
     internal static unsafe void ShowExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        tq(t, new string(va(anExplorerName)));
+        ShowExplorer(t, new string(va(anExplorerName)));
     }
     internal static unsafe void CloseExplorerInstance(SceneExplorerView.SceneExplorerManager* t, SceneExplorerView.SceneExplorerInstance anInstance) {
         if (null != anInstance && null != (object)anInstance.InstanceDialog && ((System.Windows.Forms.Control)anInstance.InstanceDialog).Visible) {
@@ -46,7 +46,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool MoveExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName, int x, int y) {
-        SceneExplorerView.SceneExplorerInstance instance = tw(t, anExplorerName);
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, anExplorerName);
         System.Drawing.Point location = new System.Drawing.Point(x, y);
         if (null == instance) {
             return false;
@@ -65,7 +65,7 @@ internal partial class Module1 {
         return false;
     }
     internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* aPreviousName, std.StdSlot* aNewName) {
-        tx(t, new string(va(aPreviousName)), new string(va(aNewName)));
+        RenameExplorer(t, new string(va(aPreviousName)), new string(va(aNewName)));
     }
     internal static unsafe void RemoveNodeProperty(SceneExplorerView.SceneExplorerManager* t, sbyte* propertyName) {
         ((ExplorerFramework.PropertyRegistry)SceneExplorer.NodePropertyRegistry.GetInstance()).RemoveProperty(new string(propertyName));

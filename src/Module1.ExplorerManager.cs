@@ -1,7 +1,7 @@
 internal partial class Module1 {
     internal static unsafe SceneExplorerView.SceneExplorerManager* ExplorerManager;
 
-    internal static unsafe SceneExplorerView.SceneExplorerManager* sq() {
+    internal static unsafe SceneExplorerView.SceneExplorerManager* GetExplorerManager() {
         if (null == ExplorerManager) {
             ExplorerManager = (SceneExplorerView.SceneExplorerManager*)System.Runtime.InteropServices.Marshal.AllocHGlobal(8);
             *(long*)ExplorerManager = (long)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance>());
@@ -12,7 +12,7 @@ internal partial class Module1 {
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)t);
         return (System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance>)handle.Target;
     }
-    internal static unsafe SceneExplorerView.SceneExplorerInstance sy(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+    internal static unsafe SceneExplorerView.SceneExplorerInstance FindExplorer(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
         foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
             if (instance.InstanceState.InstanceName == anExplorerName) {
                 return instance;
@@ -20,21 +20,21 @@ internal partial class Module1 {
         }
         return null;
     }
-    internal static unsafe SceneExplorerView.SceneExplorerInstance tw(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return sy(t, new string(va(anExplorerName)));
+    internal static unsafe SceneExplorerView.SceneExplorerInstance FindExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
+        return FindExplorer(t, new string(va(anExplorerName)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool td(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
-        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+    internal static unsafe bool IsExplorerOpen(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, anExplorerName);
         return null != instance && instance.InstanceDialogVisible;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool th(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
-        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+    internal static unsafe bool IsExplorerHidden(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, anExplorerName);
         return null != instance && !instance.InstanceDialogVisible;
     }
-    internal static unsafe void tq(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
-        SceneExplorerView.SceneExplorerInstance instance = sy(t, anExplorerName);
+    internal static unsafe void ShowExplorer(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, anExplorerName);
         if (null == instance) {
             instance = new SceneExplorerView.SceneExplorerInstance();
             instance.InstanceState = new MaxCustomControls.ExplorerCustomizationState();
@@ -46,8 +46,8 @@ internal partial class Module1 {
         }
         ((System.Windows.Forms.Form)instance.InstanceDialog).Show();
     }
-    internal static unsafe void tx(SceneExplorerView.SceneExplorerManager* t, string aPreviousName, string aNewName) {
-        SceneExplorerView.SceneExplorerInstance instance = sy(t, aPreviousName);
+    internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* t, string aPreviousName, string aNewName) {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, aPreviousName);
         if (null != instance) {
             instance.InstanceState.InstanceName = aNewName;
             if (null != (object)instance.InstanceDialog) {
@@ -55,14 +55,14 @@ internal partial class Module1 {
             }
         }
     }
-    internal static unsafe void ua(SceneExplorerView.SceneExplorerManager* t) {
+    internal static unsafe void SaveExplorerLocations(SceneExplorerView.SceneExplorerManager* t) {
         foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
             if (instance.InstanceDialogVisible) {
                 instance.InstanceState.FormLocation = ((System.Windows.Forms.Form)instance.InstanceDialog).Location;
             }
         }
     }
-    internal static unsafe void tp(SceneExplorerView.SceneExplorerManager* t) {
+    internal static unsafe void CloseAllExplorers(SceneExplorerView.SceneExplorerManager* t) {
         foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
             CloseExplorerInstance(t, instance);
         }

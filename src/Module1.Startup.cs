@@ -45,7 +45,7 @@ internal partial class Module1 {
     }
     internal static unsafe void _app_exit_callback() {
         if (null != ExplorerManager) {
-            tp(ExplorerManager);
+            CloseAllExplorers(ExplorerManager);
         }
     }
     internal static unsafe void _exit_callback() {

@@ -1,7 +1,7 @@
 public class ModuleTests {
     [Xunit.Fact]
     public unsafe void FirstCallStartsTheModule() {
-        Module1.sq();
+        Module1.GetExplorerManager();
         Xunit.Assert.True(Module1.IsInitialized);
         Xunit.Assert.Equal(1, Module1.ShutdownState);
         Xunit.Assert.Equal(1, Module1.da);
@@ -10,8 +10,8 @@ public class ModuleTests {
     }
     [Xunit.Fact]
     public unsafe void ExitClosesExplorersAndStopsTheModuleOnce() {
-        Module1.tq(Module1.sq(), "Exiting");
-        SceneExplorerView.SceneExplorerInstance instance = Module1.sy(Module1.sq(), "Exiting");
+        Module1.ShowExplorer(Module1.GetExplorerManager(), "Exiting");
+        SceneExplorerView.SceneExplorerInstance instance = Module1.FindExplorer(Module1.GetExplorerManager(), "Exiting");
         Module1.OnAppExitEvent(null, System.EventArgs.Empty);
         Module1.OnAppExitEvent(null, System.EventArgs.Empty);
         Xunit.Assert.False(instance.InstanceDialogVisible);
