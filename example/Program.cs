@@ -40,7 +40,7 @@ internal static class Program {
                         System.Console.WriteLine("restored: " + (null == restored ? "null" : restored.InstanceDialog.ExplorerControl.Text));
                         break;
                     case "removeproperty":
-                        Module1.RemoveNodeProperty(manager, Module1.va(&s[1]));
+                        Module1.RemoveNodeProperty(manager, Module1.GetStringText(&s[1]));
                         System.Console.WriteLine("properties: " + string.Join(", ", SceneExplorer.NodePropertyRegistry.GetInstance().PropertyNames));
                         reported = 1;
                         break;

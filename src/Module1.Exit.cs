@@ -1,26 +1,26 @@
 internal partial class Module1 {
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static void ut(string p0, System.Exception p1) {
-        throw new System.Exception(p0, p1);
+    public static void ThrowModuleLoadException(string message, System.Exception innerException) {
+        throw new System.Exception(message, innerException);
     }
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static void uv(System.Exception p0, System.Exception p1) {
-        System.Exception exception = new System.Exception("The module failed to clean up after a failed load.", p0);
-        exception.Data["NestedException"] = p1;
+    public static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException) {
+        System.Exception exception = new System.Exception("The module failed to clean up after a failed load.", innerException);
+        exception.Data["NestedException"] = nestedException;
         throw exception;
     }
     [System.Runtime.InteropServices.DllImport("host", EntryPoint = "_cexit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
-    [System.Runtime.InteropServices.DllImport("host", EntryPoint = "va", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("host", EntryPoint = "GetStringText", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* va(std.StdSlot* p0);
-    [System.Runtime.InteropServices.DllImport("host", EntryPoint = "vc", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    public static extern unsafe sbyte* GetStringText(std.StdSlot* aString);
+    [System.Runtime.InteropServices.DllImport("host", EntryPoint = "DestroyCStr", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void vc(CStr* p0);
+    public static extern unsafe void DestroyCStr(CStr* aText);
 
     internal static void InvokeAppExit() {
         _app_exit_callback();
@@ -60,10 +60,10 @@ internal partial class Module1 {
             }
         }
         catch (System.Exception exception) {
-            uv(innerException, exception);
+            ThrowNestedModuleLoadException(innerException, exception);
         }
         catch {
-            uv(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 }

@@ -16,7 +16,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ExplorerExists(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return null != FindExplorer(t, new string(va(anExplorerName)));
+        return null != FindExplorer(t, new string(GetStringText(anExplorerName)));
     }
     internal static unsafe SceneExplorerView.SceneExplorerInstance GetInstanceByState(SceneExplorerView.SceneExplorerManager* t, MaxCustomControls.ExplorerCustomizationState aState) {
         if (null == (object)aState) {
@@ -30,14 +30,14 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsExplorerOpen(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return IsExplorerOpen(t, new string(va(anExplorerName)));
+        return IsExplorerOpen(t, new string(GetStringText(anExplorerName)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsExplorerHidden(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return IsExplorerHidden(t, new string(va(anExplorerName)));
+        return IsExplorerHidden(t, new string(GetStringText(anExplorerName)));
     }
     internal static unsafe void ShowExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        ShowExplorer(t, new string(va(anExplorerName)));
+        ShowExplorer(t, new string(GetStringText(anExplorerName)));
     }
     internal static unsafe void CloseExplorerInstance(SceneExplorerView.SceneExplorerManager* t, SceneExplorerView.SceneExplorerInstance anInstance) {
         if (null != anInstance && null != (object)anInstance.InstanceDialog && ((System.Windows.Forms.Control)anInstance.InstanceDialog).Visible) {
@@ -65,7 +65,7 @@ internal partial class Module1 {
         return false;
     }
     internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* aPreviousName, std.StdSlot* aNewName) {
-        RenameExplorer(t, new string(va(aPreviousName)), new string(va(aNewName)));
+        RenameExplorer(t, new string(GetStringText(aPreviousName)), new string(GetStringText(aNewName)));
     }
     internal static unsafe void RemoveNodeProperty(SceneExplorerView.SceneExplorerManager* t, sbyte* propertyName) {
         ((ExplorerFramework.PropertyRegistry)SceneExplorer.NodePropertyRegistry.GetInstance()).RemoveProperty(new string(propertyName));

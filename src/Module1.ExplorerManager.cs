@@ -21,7 +21,7 @@ internal partial class Module1 {
         return null;
     }
     internal static unsafe SceneExplorerView.SceneExplorerInstance FindExplorer(SceneExplorerView.SceneExplorerManager* t, std.StdSlot* anExplorerName) {
-        return FindExplorer(t, new string(va(anExplorerName)));
+        return FindExplorer(t, new string(GetStringText(anExplorerName)));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsExplorerOpen(SceneExplorerView.SceneExplorerManager* t, string anExplorerName) {

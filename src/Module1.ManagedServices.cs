@@ -1,5 +1,5 @@
 internal partial class Module1 {
     internal static unsafe void DestroyManagedServices(ManagedServices.ManagedSlot* t) {
-        vc((CStr*)t);
+        DestroyCStr(&t->Text);
     }
 }

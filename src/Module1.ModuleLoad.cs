@@ -19,13 +19,13 @@ internal partial class Module1 {
             if (b0) {
                 ReleaseOnFailure(t, exception);
             }
-            ut(GetHandleTarget((PointerSlot*)t), exception);
+            ThrowModuleLoadException(GetHandleTarget((PointerSlot*)t), exception);
         }
         catch {
             if (b0) {
                 ReleaseOnFailure(t, null);
             }
-            ut(GetHandleTarget((PointerSlot*)t), (System.Exception)null);
+            ThrowModuleLoadException(GetHandleTarget((PointerSlot*)t), null);
         }
     }
     internal static unsafe void FreeNativeGcHandle(Support.LanguageSupport* t) {

@@ -3,12 +3,12 @@
 #include <stdlib.h>
 
 /* std::string's c_str: the text pointer that a std.StdSlot holds. */
-char *va(char **slot) {
+char *GetStringText(char **slot) {
     return *slot;
 }
 
 /* CStr's destructor: frees the text that a CStr holds and clears it. */
-void vc(char **text) {
+void DestroyCStr(char **text) {
     free(*text);
     *text = NULL;
 }

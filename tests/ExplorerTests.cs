@@ -65,7 +65,7 @@ public class ExplorerTests {
         System.Collections.Generic.List<string> names = SceneExplorer.NodePropertyRegistry.GetInstance().PropertyNames;
         names.AddRange(new string[] { "Name", "Hidden", "Frozen" });
         std.StdSlot property = Slot("Hidden");
-        Module1.RemoveNodeProperty(Module1.GetExplorerManager(), Module1.va(&property));
+        Module1.RemoveNodeProperty(Module1.GetExplorerManager(), Module1.GetStringText(&property));
         Xunit.Assert.Equal(new string[] { "Name", "Frozen" }, names);
     }
     [Xunit.Fact]
