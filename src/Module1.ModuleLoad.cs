@@ -13,7 +13,7 @@ internal partial class Module1 {
                 System.Threading.Interlocked.Increment(ref da);
                 b0 = true;
             }
-            qb(t);
+            StartModule(t);
         }
         catch (System.Exception exception) {
             if (b0) {

@@ -14,14 +14,14 @@ internal partial class Module1 {
         FreeNativeGcHandle(&languageSupport);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool pp() {
+    internal static bool IsDefaultDomain() {
         return System.AppDomain.CurrentDomain.IsDefaultAppDomain();
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool pq() {
-        return IsDllUnloading();
+    internal static bool IsNativeStartupSafe() {
+        return IsSafeForManagedCode();
     }
-    internal static unsafe void qb(Support.LanguageSupport* t) {
+    internal static unsafe void StartModule(Support.LanguageSupport* t) {
         if (ShouldRunStartupCleanup()) {
             __native_startup_state = __enative_startup_state.__initialized;
             cz = true;

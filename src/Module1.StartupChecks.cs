@@ -1,6 +1,6 @@
 internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsDllUnloading() {
+    internal static bool IsSafeForManagedCode() {
         if (__native_dllmain_reason == uint.MaxValue) {
             return true;
         }
@@ -15,7 +15,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ShouldRunStartupCleanup() {
-        return (pp() && !cw)
-		|| ((pq() && !cz) && (__native_startup_state == __enative_startup_state.__uninitialized));
+        return (IsDefaultDomain() && !cw)
+		|| ((IsNativeStartupSafe() && !cz) && (__native_startup_state == __enative_startup_state.__uninitialized));
     }
 }
