@@ -56,7 +56,7 @@ internal static class Program {
                 }
                 for (int i = 1; i < System.Math.Min(reported, words.Length); i++) {
                     SceneExplorerView.SceneExplorerInstance instance = Module1.FindExplorer(manager, &s[i]);
-                    System.Console.WriteLine("{0}: exists {1}, open {2}, hidden {3}{4}", words[i], Module1.ExplorerExists(manager, &s[i]), Module1.IsExplorerOpen(manager, &s[i]), Module1.IsExplorerHidden(manager, &s[i]), null == instance ? "" : ", at " + (instance.InstanceDialogVisible ? ((System.Windows.Forms.Form)instance.InstanceDialog).Location : instance.InstanceState.FormLocation));
+                    System.Console.WriteLine("{0}: exists {1}, open {2}, hidden {3}{4}", words[i], Module1.ExplorerExists(manager, &s[i]), Module1.IsExplorerOpen(manager, &s[i]), Module1.IsExplorerHidden(manager, &s[i]), null == instance ? "" : ", at " + (instance.InstanceDialogVisible ? instance.InstanceDialog.Location : instance.InstanceState.FormLocation));
                 }
                 for (int i = 0; i < words.Length; i++) {
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(*(System.IntPtr*)&s[i]);

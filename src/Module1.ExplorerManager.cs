@@ -3,7 +3,7 @@ internal partial class Module1 {
 
     internal static unsafe SceneExplorerView.SceneExplorerManager* GetExplorerManager() {
         if (null == ExplorerManager) {
-            ExplorerManager = (SceneExplorerView.SceneExplorerManager*)System.Runtime.InteropServices.Marshal.AllocHGlobal(8);
+            ExplorerManager = (SceneExplorerView.SceneExplorerManager*)System.Runtime.InteropServices.Marshal.AllocHGlobal(sizeof(SceneExplorerView.SceneExplorerManager));
             *(long*)ExplorerManager = (long)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(new System.Collections.Generic.List<SceneExplorerView.SceneExplorerInstance>());
         }
         return ExplorerManager;
@@ -41,24 +41,24 @@ internal partial class Module1 {
             instance.InstanceState.InstanceName = anExplorerName;
             GetInstances(t).Add(instance);
         }
-        if (null == (object)instance.InstanceDialog || instance.InstanceDialog.IsDisposed) {
+        if (null == instance.InstanceDialog || instance.InstanceDialog.IsDisposed) {
             instance.InstanceDialog = new SceneExplorerView.SceneExplorerDialog(instance.InstanceState);
         }
-        ((System.Windows.Forms.Form)instance.InstanceDialog).Show();
+        instance.InstanceDialog.Show();
     }
     internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* t, string aPreviousName, string aNewName) {
         SceneExplorerView.SceneExplorerInstance instance = FindExplorer(t, aPreviousName);
         if (null != instance) {
             instance.InstanceState.InstanceName = aNewName;
-            if (null != (object)instance.InstanceDialog) {
-                ((System.Windows.Forms.Form)instance.InstanceDialog).Text = aNewName;
+            if (null != instance.InstanceDialog) {
+                instance.InstanceDialog.Text = aNewName;
             }
         }
     }
     internal static unsafe void SaveExplorerLocations(SceneExplorerView.SceneExplorerManager* t) {
         foreach (SceneExplorerView.SceneExplorerInstance instance in GetInstances(t)) {
             if (instance.InstanceDialogVisible) {
-                instance.InstanceState.FormLocation = ((System.Windows.Forms.Form)instance.InstanceDialog).Location;
+                instance.InstanceState.FormLocation = instance.InstanceDialog.Location;
             }
         }
     }

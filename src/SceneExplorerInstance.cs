@@ -8,7 +8,7 @@ namespace SceneExplorerView {
 
         internal bool InstanceDialogVisible {
             get {
-                return null != (object)InstanceDialog && ((System.Windows.Forms.Control)InstanceDialog).Visible;
+                return null != InstanceDialog && InstanceDialog.Visible;
             }
         }
     }
